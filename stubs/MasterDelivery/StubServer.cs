@@ -4,9 +4,11 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using Client.MasterDelivery.Enums;
 using Client.MasterDelivery.Models;
+using Client.MasterDelivery.Models.Courier;
 using Client.MasterDelivery.Models.Order;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
@@ -15,7 +17,7 @@ using Newtonsoft.Json;
 namespace MasterDelivery.Stub
 {
     /// <summary>
-    /// Заглушка REST API Мастер доставки: точки из places.json, заказы в памяти.
+    /// Заглушка REST API Мастер доставки: точки из places.json, курьеры из couriers.json, заказы в памяти.
     /// </summary>
     public static class StubServer
     {
@@ -24,7 +26,10 @@ namespace MasterDelivery.Stub
             var app = WebApplication.Create(args);
             var token = app.Configuration["token"] ?? throw new ArgumentException("--token is required");
             var places = Load<List<Places>>("places.json");
+            var couriers = Load<List<Courier>>("couriers.json");
             var orders = new ConcurrentDictionary<Guid, ResponseOrderEntity>();
+            var orderCouriers = new ConcurrentDictionary<Guid, Courier>();
+            var nextCourier = -1;
 
             app.Use(async (context, next) =>
             {
@@ -63,12 +68,31 @@ namespace MasterDelivery.Stub
                     CreatedAt = DateTime.UtcNow,
                     UpdatedAt = DateTime.UtcNow
                 };
+                orderCouriers[stored.Id] = couriers[Interlocked.Increment(ref nextCourier) % couriers.Count];
                 orders[stored.Id] = stored;
                 return Json(stored);
             });
 
             app.MapGet("public/v1/orders/{id:guid}", (Guid id) =>
                 orders.TryGetValue(id, out var order) ? Json(order) : Results.NotFound());
+
+            app.MapGet("public/v1/orders/{id:guid}/courier", (Guid id) =>
+            {
+                if (!orders.TryGetValue(id, out var order)) return Results.NotFound();
+
+                var courier = orderCouriers[id];
+                return Json(new Courier
+                {
+                    OrderId = id,
+                    CourierId = courier.CourierId,
+                    OrderStatus = order.Status.ToString(),
+                    CourierName = courier.CourierName,
+                    PhoneNumber = courier.PhoneNumber,
+                    Location = courier.Location,
+                    Passport = courier.Passport,
+                    Vehicle = courier.Vehicle
+                });
+            });
 
             app.MapPatch("public/v1/orders/{id:guid}", async (Guid id, HttpRequest request) =>
             {

@@ -63,6 +63,24 @@ namespace Client.MasterDelivery.Tests
         }
 
         [Fact]
+        public void GetCourier_ReturnsEachOrdersOwnCourier()
+        {
+            var first = _client.CreateOrder(NewOrder()).Value;
+            var second = _client.CreateOrder(NewOrder()).Value;
+            _client.UpdateOrder(second, new UpdateOrderEntity { Status = StatusOrder.OrderPosted });
+
+            var firstCourier = _client.GetCourier(first);
+            var secondCourier = _client.GetCourier(second);
+
+            Assert.NotEqual(firstCourier.CourierId, secondCourier.CourierId);
+            Assert.Equal((first, nameof(StatusOrder.OrderCreated)), (firstCourier.OrderId, firstCourier.OrderStatus));
+            Assert.Equal((second, nameof(StatusOrder.OrderPosted)), (secondCourier.OrderId, secondCourier.OrderStatus));
+            Assert.NotNull(firstCourier.CourierName);
+            Assert.NotNull(firstCourier.Passport.Number);
+            Assert.NotNull(firstCourier.Vehicle.LicensePlate);
+        }
+
+        [Fact]
         public void UpdateOrder_ChangesTheOrder()
         {
             var id = _client.CreateOrder(NewOrder()).Value;

@@ -56,19 +56,13 @@ namespace Client.MasterDelivery.Services
             return status;
         }
 
-        public Courier GetCourier(Guid orderId) => new Courier()
+        public Courier GetCourier(Guid orderId)
         {
-            OrderId = orderId,
-            CourierName = "John Doe",
-            PhoneNumber = "88000000000",
-            Passport = new Passport()
-            {
-                Number = "123",
-                Series = "123"
-            },
-            CourierId = Guid.NewGuid(),
-            OrderStatus = ""
-        };
+            return _client.Execute<Courier>
+                    ($"public/v1/orders/{orderId}/courier", HttpMethod.Get, logger:_logger)
+                .GetAwaiter()
+                .GetResult();
+        }
 
         public List<Places> GetPlaces()
         {
