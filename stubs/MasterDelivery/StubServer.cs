@@ -50,6 +50,7 @@ namespace MasterDelivery.Stub
                     return Json(new ErrorResponse { Errors = new List<object> { error } }, StatusCodes.Status422UnprocessableEntity);
                 }
 
+                var now = DateTime.UtcNow;
                 var stored = new ResponseOrderEntity
                 {
                     Id = Guid.NewGuid(),
@@ -65,8 +66,8 @@ namespace MasterDelivery.Stub
                     Delivery = order.Delivery,
                     Products = order.Products,
                     AdditionalServices = order.AdditionalServices,
-                    CreatedAt = DateTime.UtcNow,
-                    UpdatedAt = DateTime.UtcNow
+                    CreatedAt = now,
+                    UpdatedAt = now
                 };
                 orderCouriers[stored.Id] = couriers[Interlocked.Increment(ref nextCourier) % couriers.Count];
                 orders[stored.Id] = stored;
