@@ -1,9 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
 using System.Net.Http;
+using System.Net.Sockets;
+using System.Threading.Tasks;
 using Client.MasterDelivery.Enums;
+using Client.MasterDelivery.Extensions;
 using Client.MasterDelivery.Interfaces;
+using Client.MasterDelivery.Models;
 using Client.MasterDelivery.Models.Order;
 using Xunit;
 
@@ -139,6 +144,25 @@ namespace Client.MasterDelivery.Tests
 
             Assert.Throws<HttpRequestException>(() => client.GetOrder(Guid.NewGuid()));
             Assert.Null(client.GetPlaces());
+        }
+
+        [Fact]
+        public async Task TimedOutCall_ThrowsInsteadOfReturningNothing()
+        {
+            var silent = new TcpListener(IPAddress.Loopback, 0);
+            silent.Start();
+            try
+            {
+                var client = new MasterDeliveryConfig { Server = $"http://127.0.0.1:{((IPEndPoint)silent.LocalEndpoint).Port}/" }
+                    .GetClient(TimeSpan.FromMilliseconds(500));
+
+                await Assert.ThrowsAnyAsync<OperationCanceledException>(() =>
+                    client.Execute<ResponseOrderEntity>($"public/v1/orders/{Guid.NewGuid()}", HttpMethod.Get));
+            }
+            finally
+            {
+                silent.Stop();
+            }
         }
     }
 }

@@ -58,7 +58,7 @@ namespace Client.MasterDelivery.Extensions
             catch (Exception e)
             {
                 logger?.Error(e, "При выполнении запроса произошел не предвиденный сбой: " + e.Message);
-                return default;
+                throw;
             }
         }
 
