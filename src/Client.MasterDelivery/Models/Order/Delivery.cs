@@ -7,7 +7,7 @@ namespace Client.MasterDelivery.Models.Order
     public class Delivery
     {
         /// <summary>
-        /// Дата и время к которому заказ должен быть доставлен. ISO8601 ISO 8601 ISO 8601
+        /// Дата и время к которому заказ должен быть доставлен. ISO 8601
         /// </summary>
         [JsonProperty(PropertyName = "expected_time")]
         public DateTime ExpectedTime { get; set; }

@@ -29,7 +29,7 @@ namespace Client.MasterDelivery.Models.Order
         public long AdditionalCost { get; set; }
         
         /// <summary>
-        /// Cтоимость который клиент даёт для размена, в копейках.
+        /// Стоимость который клиент даёт для размена, в копейках.
         /// </summary>
         [JsonProperty(PropertyName = "change_cost")]
         public long ChangeCost { get; set; }
